@@ -48,8 +48,8 @@ public class Bike : MonoBehaviour
 
     private void FixedUpdate()
     {
-
-        if (isGrounded)
+        _animator.SetBool("isRunning", false);
+        if (isGrounded && _bike)
         {
             float move = Input.GetAxis("Horizontal");
             if (move > 0)

@@ -6,7 +6,7 @@ public class LevelTests
 {
     [Theory]
     [InlineData("Scene0 1 -1", "1 10 True False (2, 1, -10) Scene0\n-1 9 True")]
-    [InlineData("Scene0 1 Air 1 Ground 1", "Air 10 True False (2, 1, -10) Scene0\n1 10 True False (2, 1, -10) Scene0\nGround 10 True False (2, 1, -10) Scene0\n1 20")]
+    [InlineData("Scene0 1 Air 1 Ground 1", "Air 10 True False (2, 1, -10) Scene0\n1 10 False False (2, 1, -10) Scene0\nGround 10 False False (2, 1, -10) Scene0\n1 20")]
     [InlineData("Scene0 Finish", " Scene1 loaded")]
     [InlineData("Scene8 Finish", " InProgress loaded")]
     [InlineData("Level Finish", " Scene1 loaded")]
