@@ -83,7 +83,7 @@ public class Bike : MonoBehaviour
             GameObject score = GameObject.FindGameObjectWithTag("Score");
             int current;
             // A scene missing from the map leaves current at 0, so the next load is Scene1.
-            _scenes.TryGetValue(SceneManager.GetActiveScene().name.ToString(), out current);
+            _scenes.TryGetValue(SceneManager.GetActiveScene().name, out current);
 
             int count = _scenes.Count;
             // With nine entries, Scene0 to Scene7 advance and Scene8 goes to the final screen.
