@@ -85,9 +85,8 @@ public class Bike : MonoBehaviour
             // A scene missing from the map leaves current at 0, so the next load is Scene1.
             _scenes.TryGetValue(SceneManager.GetActiveScene().name, out current);
 
-            int count = _scenes.Count;
             // With nine entries, Scene0 to Scene7 advance and Scene8 goes to the final screen.
-            if (current < (count - 1))
+            if (current < _scenes.Count - 1)
             {
                 SceneManager.LoadScene("Scene" + (current + 1));
             }
